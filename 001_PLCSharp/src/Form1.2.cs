@@ -339,7 +339,9 @@ namespace PLC_Sharp
             // 
             // imagens
             // 
-            this.imagens.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imagens.ImageStream")));
+            // The art is missing: 22 blank placeholders of the grid cell's size stand in for it.
+            this.imagens.ImageSize = new System.Drawing.Size(102, 72);
+            for (int i = 0; i < 22; i++) this.imagens.Images.Add(global::PLC_Sharp.Properties.Resources.nada);
             this.imagens.TransparentColor = System.Drawing.Color.Transparent;
             this.imagens.Images.SetKeyName(0, "linha.gif");
             this.imagens.Images.SetKeyName(1, "contatoNA.gif");

@@ -389,7 +389,7 @@ namespace PLC_Sharp {
         /// </summary>
         private void Propriedades(Elemento el)
         {
-            switch (el.Classe)
+            switch ((constantes)el.Classe)
             {
                 case constantes.ELEM_CONT_NA:
                     Form transient0 = new PropriedadesContato(el);
@@ -456,7 +456,7 @@ namespace PLC_Sharp {
             Bitmap bmp = new Bitmap(imagens.Images["nada.gif"]);
             try
             {
-                switch (el.Classe)
+                switch ((constantes)el.Classe)
                 {
                     case constantes.ELEM_CONT_NA:
                         bmp = new Bitmap(imagens.Images["contatoNA.gif"]);

@@ -124,8 +124,9 @@ namespace PLC_Sharp
             this.Top = 0;
             this.Left = 0;
             dataGridView1.Select();
-            // desenharlinha needs a CurrentRow. Calling dataGridView1.Select first gives the grid
-            // a current cell, and ReconstroiInterface also depends on it.
+            // desenharlinha needs a CurrentRow, and ReconstroiInterface a CurrentCell. Select does
+            // not give the grid a current cell, so (0,0) is made current first.
+            dataGridView1.CurrentCell = dataGridView1[0, 0];
             this.desenharlinha();
             this.ReconstroiInterface();
         }
@@ -200,8 +201,8 @@ namespace PLC_Sharp
         private void ReconstroiInterface()
         {
             // The cursor position is saved before the grid is cleared, because Rows.Clear drops
-            // CurrentCell and the same cell is reselected after the redraw. This throws if no cell
-            // is current, so the grid must already have a selected row.
+            // CurrentCell and the same cell is made current again after the redraw. This throws
+            // if no cell is current, so the grid must already have a current cell.
             linhaSelecionada = dataGridView1.CurrentCell.RowIndex;
             colunaSelecionada = dataGridView1.CurrentCell.ColumnIndex;
             int coluna = 0;
@@ -350,9 +351,9 @@ namespace PLC_Sharp
                 dataGridView1.Rows[dataGridView1.RowCount - 1].Cells[c].Value = imagens.Images["linha.gif"];
             }
             dataGridView1.Rows[dataGridView1.RowCount - 1].Cells[dataGridView1.ColumnCount - 1].Value = imagens.Images["END.gif"];
-            // If the saved row or column no longer exists after the redraw, this throws, and the
-            // exception reaches the calling handler's catch.
-            dataGridView1.Rows[linhaSelecionada].Cells[colunaSelecionada].Selected = true;
+            // The saved cell is made current again. If its row or column no longer exists after
+            // the redraw, this throws, and the exception reaches the calling handler's catch.
+            dataGridView1.CurrentCell = dataGridView1.Rows[linhaSelecionada].Cells[colunaSelecionada];
             // The END row is mapped to rung 0 so that relacaoLinha has one entry per grid row. A
             // click on the END row therefore acts on the first rung.
             relacaoLinha.Add(0);

@@ -155,4 +155,34 @@ namespace VSTOStgLib
         void SetPersistAppInfo([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pPersistAppInfo);
     }
     #endregion
+
+    #region Interface
+    /// <summary>
+    /// Event source interface of the TrinStg control: the ID that IVoidEvents_EventProvider.Init
+    /// looks up. The control raises no events, so it has no members.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("278D8A94-FF8F-4778-ADE9-462E1C0605D2")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IVoidEvents
+    {
+    }
+
+    /// <summary>
+    /// Managed side of IVoidEvents, implemented by IVoidEvents_EventProvider.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IVoidEvents), typeof(IVoidEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface IVoidEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Dispatch interface of the control, the one AxTrinStgClass casts GetOcx() to.
+    /// </summary>
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IVoidDispatch
+    {
+    }
+    #endregion
 }

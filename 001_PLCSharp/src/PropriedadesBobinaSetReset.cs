@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace PLC_Sharp
+{
+    /// <summary>
+    /// PropriedadesBobina for set and reset coils. A set or reset coil drives an output that
+    /// another coil may also use, so outputs already in use stay selectable.
+    /// </summary>
+    public class PropriedadesBobinaSetReset : PropriedadesBobina
+    {
+        public PropriedadesBobinaSetReset(Elemento el, Hardware Clp) : base(el, Clp)
+        {
+            // The base loads only a normally open coil's name; the first letter follows the
+            // output it has already checked.
+            Controls.Find("txtNome", true)[0].Text = ((Bobina)el).Nome.Substring(1);
+            Text = "PropriedadesBobinaSetReset";
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // The base Load handler disables the outputs in use; enable them again.
+            base.OnLoad(e);
+            foreach (Control c in Controls.Find("groupBox1", true)[0].Controls)
+                c.Enabled = true;
+        }
+    }
+}
