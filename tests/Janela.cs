@@ -57,17 +57,37 @@ static class Janela
         Timer t = new Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
-            foreach (Form d in Application.OpenForms)
-                if (d.Modal && d.Visible)
-                {
-                    t.Stop();
-                    visto = d.Text + " " + string.Join(" ", TextosDe(d));
-                    acao(d);
-                    return;
-                }
+            Form d = null;
+            foreach (Form aberto in Application.OpenForms)
+                if (aberto.Modal && aberto.Visible) d = aberto;     // the newest one
+            if (d == null) return;
+            t.Stop();
+            // Mono's message box draws its text, kept in msgbox_text.
+            FieldInfo texto = d.GetType().GetField("msgbox_text", Todos);
+            visto = d.Text + " " + string.Join(" ", TextosDe(d)) + (texto == null ? "" : " " + texto.GetValue(d));
+            acao(d);
         };
         t.Start();
         return () => { t.Stop(); return visto; };
+    }
+
+    /// <summary>Runs a handler that opens a modal window, which acao fills in and closes.</summary>
+    public static string ComDialogo(this Form1 f, string handler, Action<Form> acao)
+    {
+        Func<string> visto = AoAbrirDialogo(acao);
+        f.Clica(handler);
+        return visto();
+    }
+
+    /// <summary>Clicks a button of a dialog, as the user does.</summary>
+    public static void Botao(this Form d, string nome)
+    {
+        ((Button)d.Controls.Find(nome, true)[0]).PerformClick();
+    }
+
+    public static void Escreve(this Form d, string nome, string texto)
+    {
+        d.Controls.Find(nome, true)[0].Text = texto;
     }
 
     static System.Collections.Generic.IEnumerable<string> TextosDe(Control c)

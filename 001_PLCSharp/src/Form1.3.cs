@@ -163,6 +163,7 @@ namespace PLC_Sharp {
             Elemento lin = null;
             Elemento[] el_e_linha = new Elemento[2];
             int largura_da_linhaAUX = 0;
+            int y0 = y;
 
             //preenhcendo a matriz que guarda elemento e linha 
             el_e_linha[0] = null; //elemento
@@ -195,15 +196,8 @@ namespace PLC_Sharp {
                     y = y + 1;
                 }
             }
-            //Subtrai 1 de profundidade e null significa que não foi encontrado o elemento na coluna x linha_original
-            if (largura_da_linha == 0)
-            {
-                y = y - largura_da_linha;
-            }
-            else
-            {
-                y = y - largura_da_linha + 1; //Neste caso o +1 é necessário devido a adição no for, a profundidade de um conector em série é o tamanho do conector menos 1.
-            }
+            //null significa que não foi encontrado o elemento; y volta à primeira coluna do ramo, onde começa o ramo seguinte do paralelo.
+            y = y0;
 
             return el_e_linha;
         }
@@ -218,6 +212,7 @@ namespace PLC_Sharp {
             Elemento lin = null;
             Elemento[] el_e_linha = new Elemento[2];
             int profundidade_da_linhaAUX = 0;
+            int x0 = x;
 
             //preenhcendo a matriz que guarda elemento e linha 
             el_e_linha[0] = null; //elemento
@@ -247,14 +242,14 @@ namespace PLC_Sharp {
                 }
                 else
                 {
-                    profundidade_da_linha = profundidade_da_linha + 1;
                     // Each branch is drawn on its own row, so a miss moves down a row. The row is
                     // restored after the loop.
                     x = x + 1;
                 }
             }
-            //Subtrai 1 de profundidade e null significa que não foi encontrado o elemento na coluna x linha_original
-            x = x - profundidade_da_linha;
+            // A rung is as tall as its tallest parallel, and x goes back to the parallel's first row.
+            profundidade_da_linha = x - x0 > profundidade_da_linha ? x - x0 : profundidade_da_linha;
+            x = x0;
             // Moves past the closing connector column so the search continues at the element after
             // the parallel.
             y = y + 1;
@@ -679,6 +674,20 @@ namespace PLC_Sharp {
                     tamanho_serie_e_paralelo[maior_paralelo, 0] = 1; tamanho_serie_e_paralelo[maior_paralelo++, 1] = 1;
                     linha++;
                 }
+                else if (e.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA) || e.Classe == Convert.ToInt16(constantes.ELEM_BOB_SET) || e.Classe == Convert.ToInt16(constantes.ELEM_BOB_RESET))
+                {
+                    // Outputs put in parallel by the "Em paralelo" coil buttons.
+                    dataGridView1.Rows[linha].Cells[coluna].Value = EscreveNome(e, ((Bobina)e).Nome, ((Bobina)e).Endereço);
+                    CLP.Adiciona(((Bobina)e).Nome, ((Bobina)e).Endereço.ToString());
+                    tamanho_serie_e_paralelo[maior_paralelo, 0] = 1; tamanho_serie_e_paralelo[maior_paralelo++, 1] = 1;
+                    linha++;
+                }
+                else if (e.Classe == Convert.ToInt16(constantes.ELEM_RES))
+                {
+                    dataGridView1.Rows[linha].Cells[coluna].Value = EscreveNome(e, ((BobinaReset)e).Nome, "");
+                    tamanho_serie_e_paralelo[maior_paralelo, 0] = 1; tamanho_serie_e_paralelo[maior_paralelo++, 1] = 1;
+                    linha++;
+                }
                 else if (e.Classe == Convert.ToInt16(constantes.ELEM_CONE_SER))
                 {
                     saida = caminhaSerie((ConectorSerie)e, linha, coluna, indicelinha);
@@ -702,7 +711,9 @@ namespace PLC_Sharp {
                     e.Classe == Convert.ToInt32(constantes.ELEM_CTD) || e.Classe == Convert.ToInt32(constantes.ELEM_CTU) ||
                     e.Classe == Convert.ToInt32(constantes.ELEM_OSF) || e.Classe == Convert.ToInt32(constantes.ELEM_OSR) ||
                     e.Classe == Convert.ToInt32(constantes.ELEM_RES) || e.Classe == Convert.ToInt32(constantes.ELEM_RTO) ||
-                    e.Classe == Convert.ToInt32(constantes.ELEM_TOF) || e.Classe == Convert.ToInt32(constantes.ELEM_TON)
+                    e.Classe == Convert.ToInt32(constantes.ELEM_TOF) || e.Classe == Convert.ToInt32(constantes.ELEM_TON) ||
+                    e.Classe == Convert.ToInt32(constantes.ELEM_BOB_NA) || e.Classe == Convert.ToInt32(constantes.ELEM_BOB_SET) ||
+                    e.Classe == Convert.ToInt32(constantes.ELEM_BOB_RESET)
                     )//elementos comuns
                 {
                     // Pads a single-element branch with horizontal line images up to the closing
@@ -762,7 +773,7 @@ namespace PLC_Sharp {
         }
 
         /// <summary>
-        /// Draws a series branch starting at linha, coluna. It returns the furthest column reached,
+        /// Draws a series branch starting at linha, coluna. It returns the number of columns it used,
         /// the tallest nested parallel and the next free row.
         /// </summary>
         private int[] caminhaSerie(ConectorSerie el, int linha, int coluna, int indicelinha) {
@@ -838,9 +849,11 @@ namespace PLC_Sharp {
                 }
                 else if (E.Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
-                    // Reserves Count - 1 extra rows for the parallel's branches before drawing.
-                    // caminhaParalelo may still add more if these are not enough.
+                    // Reserves Count - 1 extra rows for the parallel's branches before drawing,
+                    // each traced back to its rung in relacaoLinha. caminhaParalelo may still add
+                    // more if these are not enough.
                     dataGridView1.Rows.Add(E.Paralelo.Count - 1);
+                    for (int i = 1; i < E.Paralelo.Count; i++) relacaoLinha.Add(indicelinha);
                     saida = caminhaParalelo((ConectorParalelo)E, linha, coluna, indicelinha);
                     tamanho_do_serie = saida[0] > tamanho_do_serie ? saida[0] : tamanho_do_serie;
                     maior_paralelo = saida[1] > maior_paralelo ? saida[1] : maior_paralelo;
@@ -853,7 +866,8 @@ namespace PLC_Sharp {
                     coluna = saida[0] + 1;
                 }
             }
-            saida2[0] = tamanho_do_serie;
+            // caminhaParalelo adds this width to its first branch column.
+            saida2[0] = coluna - _coluna;
             saida2[1] = maior_paralelo;
             return saida2;
         }

@@ -94,11 +94,10 @@ namespace PLC_Sharp
         {
             try
             {
-                // linhaSelecionada and colunaSelecionada are used here rather than CurrentCell, so
-                // the element removed is the one at that stored position. The container type picks
+                // The element removed is the one at the current cell. The container type picks
                 // the list the element is removed from: Paralelo for a parallel connector, and
                 // Serie for a series connector or a rung.
-                Elemento[] elemento = BuscaElemento(linhaSelecionada, colunaSelecionada, p.ladder);
+                Elemento[] elemento = BuscaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, p.ladder);
                 //verifica se o elemento são componentes do tipo paralelo ou serie incluindo o caso onde o elemento é do tipo linha.
                 if (elemento[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
@@ -572,10 +571,10 @@ namespace PLC_Sharp
 
         private void novoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // All rungs are cleared and cell (0,0) is selected before the rebuild, so later
+            // All rungs are cleared and cell (0,0) is made current before the rebuild, so later
             // handlers reading CurrentCell start from the top-left cell.
             p.ladder.circuito.Clear();
-            dataGridView1.Rows[0].Cells[0].Selected = true;
+            dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
             ReconstroiInterface();
         }
 
@@ -626,11 +625,9 @@ namespace PLC_Sharp
                         ((ConectorParalelo)elemento[1]).Paralelo.Remove(elemento[0]);                        
                         es.Serie.Add(new Contato(0));
                         es.Serie.Last().id = p.ladder.GetId();
-                        // The wrapped branch is inserted at the grid row index held in linha, not
-                        // at the position the old element had in the Paralelo list. In the
-                        // normally closed variant the same branch is appended with Add, so the two
-                        // buttons can leave branches in a different order.
-                        elemento[1].Paralelo.Insert(linha, es);
+                        // The wrapped branch goes to the end of the Paralelo list, as in every
+                        // other button.
+                        elemento[1].Paralelo.Add(es);
                         ReconstroiInterface();
                     }
                     else

@@ -183,12 +183,11 @@ namespace PLC_Sharp
             Bobina bobina = new Bobina(0);
             try
             {
-                // Outside the last column, the last cell of the row is marked selected first.
-                // Setting Selected does not move CurrentCell, so the column passed to
-                // AdicionaElemento is still the one that was clicked.
+                // Outside the last column, the last cell of the row is made the current cell
+                // first, so the column passed to AdicionaElemento is the rung's end.
                 if (dataGridView1.CurrentCell.ColumnIndex != dataGridView1.ColumnCount - 1)
                 {
-                    dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
                     // Placement of the coil, including the column rule, is left to
                     // AdicionaElemento. Its exceptions are shown as the warning below.
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, bobina);
@@ -217,7 +216,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != dataGridView1.ColumnCount - 1)
                 {
-                    dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, bobina);
                     ReconstroiInterface();
                 }
@@ -244,7 +243,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != dataGridView1.ColumnCount - 1)
                 {
-                    dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, bobina);
                     ReconstroiInterface();
                 }
@@ -591,8 +590,18 @@ namespace PLC_Sharp
         }
 
         /// <summary>
+        /// Index in the rung's Serie of the element at the current cell. The output column shows
+        /// the rung's last element, whatever its index.
+        /// </summary>
+        private int ColunaNaSerie()
+        {
+            int coluna = dataGridView1.CurrentCell.ColumnIndex;
+            return coluna == dataGridView1.ColumnCount - 1 ? p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie.Count - 1 : coluna;
+        }
+
+        /// <summary>
         /// Puts a Bobina(0) in parallel with the element at the cell. It reads straight from the
-        /// rung's Serie by grid column, with no BuscaElemento, so an index past the end throws and
+        /// rung's Serie by its index, with no BuscaElemento, so an index past the end throws and
         /// is reported below.
         /// </summary>
         private void emParaleloToolStripMenuItem4_Click(object sender, EventArgs e)
@@ -600,15 +609,16 @@ namespace PLC_Sharp
             ConectorParalelo cp = new ConectorParalelo();
             try
             {
+                int coluna = ColunaNaSerie();
                 // The existing element is taken into cp before it is removed from the rung, so it
                 // is not lost between the two steps.
-                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[dataGridView1.CurrentCell.ColumnIndex]);
+                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[coluna]);
                 cp.Paralelo.Add(new Bobina(0));
                 cp.Paralelo.Last().id = p.ladder.GetId();
                 // Removal comes before the add, so AdicionaElemento puts cp back at the same
                 // column.
-                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(dataGridView1.CurrentCell.ColumnIndex);
-                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, cp);
+                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(coluna);
+                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], coluna, cp);
                 ReconstroiInterface();
             }
             catch (Exception ex)
@@ -627,11 +637,12 @@ namespace PLC_Sharp
             ConectorParalelo cp = new ConectorParalelo();
             try
             {
-                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[dataGridView1.CurrentCell.ColumnIndex]);
+                int coluna = ColunaNaSerie();
+                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[coluna]);
                 cp.Paralelo.Add(new Bobina(1));
                 cp.Paralelo.Last().id = p.ladder.GetId();
-                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(dataGridView1.CurrentCell.ColumnIndex);
-                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, cp);
+                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(coluna);
+                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], coluna, cp);
                 ReconstroiInterface();
             }
             catch
@@ -649,11 +660,12 @@ namespace PLC_Sharp
             ConectorParalelo cp = new ConectorParalelo();
             try
             {
-                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[dataGridView1.CurrentCell.ColumnIndex]);
+                int coluna = ColunaNaSerie();
+                cp.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[coluna]);
                 cp.Paralelo.Add(new Bobina(2));
                 cp.Paralelo.Last().id = p.ladder.GetId();
-                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(dataGridView1.CurrentCell.ColumnIndex);
-                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, cp);
+                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(coluna);
+                p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], coluna, cp);
                 ReconstroiInterface();
             }
             catch (Exception ex)

@@ -144,15 +144,16 @@ namespace PLC_Sharp
 
             try
             {
+                int coluna = ColunaNaSerie();
                 // The element is captured before RemoverElemento so that it survives in the new
                 // connector.
-                conecAux.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[dataGridView1.CurrentCell.ColumnIndex]);
+                conecAux.Paralelo.Add(p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Serie[coluna]);
                 conecAux.Paralelo.Add(new BobinaReset());
                 conecAux.Paralelo.Last().id = p.ladder.GetId();
-                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(dataGridView1.CurrentCell.ColumnIndex);
+                p.ladder.circuito[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].RemoverElemento(coluna);
 
                 p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex],
-                            dataGridView1.CurrentCell.ColumnIndex, conecAux);
+                            coluna, conecAux);
 
 
                 ReconstroiInterface();
@@ -324,9 +325,9 @@ namespace PLC_Sharp
 
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount) - 1)
                 {
-                    // Marks the last-column cell of the row as selected before insertion. The
-                    // column passed to AdicionaElemento is still read from CurrentCell.
-                    dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1].Selected = true;
+                    // Makes the last-column cell of the row current before insertion, so the
+                    // column read from CurrentCell is the rung's end.
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex],
                         dataGridView1.CurrentCell.ColumnIndex, bobAux);
                     ReconstroiInterface();
