@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PLC_Sharp;
@@ -38,7 +39,7 @@ static class Janela
 
     public static object Chama(this object o, string metodo, params object[] args)
     {
-        return o.GetType().GetMethod(metodo, Todos).Invoke(o, args);
+        return o.GetType().GetMethods(Todos).First(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(o, args);
     }
 
     public static void Seleciona(this Form1 f, int linha, int coluna)
@@ -48,10 +49,10 @@ static class Janela
     }
 
     /// <summary>
-    /// Arms a timer that hands the next modal window (a dialog or a message box) to acao, which
-    /// must close it. Returns the text of what was seen.
+    /// Arms a timer that hands the next modal window (a dialog or a message box), or with todos
+    /// every one, to acao, which must close it. Returns the text of what was seen.
     /// </summary>
-    public static Func<string> AoAbrirDialogo(Action<Form> acao)
+    public static Func<string> AoAbrirDialogo(Action<Form> acao, bool todos = false)
     {
         string visto = null;
         Timer t = new Timer { Interval = 50 };
@@ -61,10 +62,10 @@ static class Janela
             foreach (Form aberto in Application.OpenForms)
                 if (aberto.Modal && aberto.Visible) d = aberto;     // the newest one
             if (d == null) return;
-            t.Stop();
+            if (!todos) t.Stop();
             // Mono's message box draws its text, kept in msgbox_text.
             FieldInfo texto = d.GetType().GetField("msgbox_text", Todos);
-            visto = d.Text + " " + string.Join(" ", TextosDe(d)) + (texto == null ? "" : " " + texto.GetValue(d));
+            visto += d.Text + " " + string.Join(" ", TextosDe(d)) + (texto == null ? "" : " " + texto.GetValue(d));
             acao(d);
         };
         t.Start();
@@ -88,6 +89,25 @@ static class Janela
     public static void Escreve(this Form d, string nome, string texto)
     {
         d.Controls.Find(nome, true)[0].Text = texto;
+    }
+
+    /// <summary>The tree of an element: kind, name and address of each, branches in brackets.</summary>
+    public static string Descreve(Elemento e)
+    {
+        if (e is ConectorParalelo) return "P[" + string.Join(" | ", e.Paralelo.Select(Descreve)) + "]";
+        if (e is ConectorSerie) return "S(" + string.Join(" ", e.Serie.Select(Descreve)) + ")";
+        string texto = ((constantes)e.Classe).ToString();
+        foreach (string campo in new[] { "Nome", "Endereço" })
+        {
+            FieldInfo f = e.GetType().GetField(campo);
+            if (f != null) texto += " " + f.GetValue(e);
+        }
+        return texto;
+    }
+
+    public static string Descreve(this Form1 f)
+    {
+        return string.Join("\n", f.Ladder().circuito.Select(l => string.Join(", ", l.Serie.Select(Descreve))));
     }
 
     static System.Collections.Generic.IEnumerable<string> TextosDe(Control c)

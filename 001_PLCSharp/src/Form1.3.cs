@@ -16,27 +16,51 @@ namespace PLC_Sharp {
         private ConectorParalelo AbrirParalelo(ref StreamReader arq)
         {
             ConectorParalelo conector = new ConectorParalelo();
-            string le = "\0";
-            // Reads lines until the line FIM. SERIE lines are read and skipped.
-            while (le != "FIM")
-            {
-                le = arq.ReadLine();
-
-                if (le == "SERIE")
-                {
-                }
-                else if (le == "CONTATO")
-                {
-                    // A contact record is three lines in this order: name, class number and
-                    // address.
-                    string nome = arq.ReadLine();
-                    Contato cont = new Contato(Convert.ToInt16(arq.ReadLine()));
-                    cont.Nome = nome;
-                    cont.Endereço = arq.ReadLine();
-                    conector.Paralelo.Add(cont);
-                }
-            }
+            // Reads the branches until the line FIM. A SERIE block is one branch.
+            for (string le = arq.ReadLine(); le != "FIM"; le = arq.ReadLine())
+                conector.Paralelo.Add(AbrirElemento(le, ref arq));
             return conector;
+        }
+
+        /// <summary>
+        /// Lê do arquivo o elemento cujo registro começa pela linha le: CONTATO, BOBINA, PARALELO
+        /// ou SERIE. Outras linhas dão null.
+        /// </summary>
+        private Elemento AbrirElemento(string le, ref StreamReader arq)
+        {
+            if (le == "CONTATO")
+            {
+                // A contact record is three lines in this order: name, class number and
+                // address.
+                string nome = arq.ReadLine();
+                Contato cont = new Contato(Convert.ToInt16(arq.ReadLine()));
+                cont.Nome = nome;
+                cont.Endereço = arq.ReadLine();
+                return cont;
+            }
+            else if (le == "BOBINA")
+            {
+                // The class given to the constructor is replaced by the class read from the
+                // file on the next lines.
+                Bobina bob = new Bobina(0);
+                bob.Nome = arq.ReadLine();
+                bob.Classe = Convert.ToInt16(arq.ReadLine());
+                bob.Endereço = arq.ReadLine();
+                return bob;
+            }
+            // A block is read up to and including its FIM, so the caller resumes after it.
+            else if (le == "PARALELO")
+            {
+                return AbrirParalelo(ref arq);
+            }
+            else if (le == "SERIE")
+            {
+                ConectorSerie ser = new ConectorSerie();
+                for (le = arq.ReadLine(); le != "FIM"; le = arq.ReadLine())
+                    ser.Serie.Add(AbrirElemento(le, ref arq));
+                return ser;
+            }
+            return null;
         }
 
         /// <summary>
@@ -47,7 +71,6 @@ namespace PLC_Sharp {
         {
             System.IO.StreamReader arq = new System.IO.StreamReader(nome_do_arquivo, false);
             string leitura;
-            string nome;
             int indice = -1;
 
             // Peek returns a negative value only at end of stream, so reading stops after the last
@@ -64,33 +87,11 @@ namespace PLC_Sharp {
                     // the list index throw, so the file must begin with LINHA.
                     indice++;
                 }
-                //Determina início de conexão em paralelo
-                else if (leitura == "PARALELO")
+                //Determina contato, bobina ou conexão em paralelo; PROGRAMA, VAZIA e FIM dão null
+                else
                 {
-                    ConectorParalelo conector = new ConectorParalelo();
-                    // AbrirParalelo consumes the lines up to and including FIM, so the outer loop
-                    // resumes after the parallel block.
-                    conector = AbrirParalelo(ref arq);
-                    p.ladder.circuito[indice].Serie.Add(conector);
-
-                }
-                else if (leitura == "CONTATO")
-                {
-                    nome = arq.ReadLine();
-                    Contato cont = new Contato(Convert.ToInt16(arq.ReadLine()));
-                    cont.Nome = nome;
-                    cont.Endereço = arq.ReadLine();
-                    p.ladder.circuito[indice].Serie.Add(cont);
-                }
-                else if (leitura == "BOBINA")
-                {
-                    // The class given to the constructor is replaced by the class read from the
-                    // file on the next lines.
-                    Bobina bob = new Bobina(0);
-                    bob.Nome = arq.ReadLine();
-                    bob.Classe = Convert.ToInt16(arq.ReadLine());
-                    bob.Endereço = arq.ReadLine();
-                    p.ladder.circuito[indice].Serie.Add(bob);
+                    Elemento el = AbrirElemento(leitura, ref arq);
+                    if (el != null) p.ladder.circuito[indice].Serie.Add(el);
                 }
             }
             ReconstroiInterface();
@@ -128,20 +129,21 @@ namespace PLC_Sharp {
                     // Elements read from text get a fresh id from the diagram, because the export
                     // carries none.
                     p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
-                    ((Contato)p.ladder.circuito[indice].Serie.Last()).Nome = "Xextrairnome";
+                    // The name is the line's second field, as ConverteTexto writes it.
+                    ((Contato)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
                 }
                 else if (leitura.StartsWith("\tCOIL"))
                 {
-                    // The last three fields choose the coil class. "0 0 0" gives 0, "0 0 1" gives
-                    // 1, and anything else gives 2.
+                    // The last three fields choose the coil class, as ConverteTexto writes them.
+                    // "0 0 0" gives 0, "0 1 0" (set) gives 1, and anything else gives 2 (reset).
                     if (leitura.EndsWith("0 0 0"))
                         p.ladder.circuito[indice].Serie.Add(new Bobina(0));
-                    else if (leitura.EndsWith("0 0 1"))
+                    else if (leitura.EndsWith("0 1 0"))
                         p.ladder.circuito[indice].Serie.Add(new Bobina(1));
                     else 
                         p.ladder.circuito[indice].Serie.Add(new Bobina(2));
                     p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
-                    ((Bobina)p.ladder.circuito[indice].Serie.Last()).Nome = "Yextrairnome";
+                    ((Bobina)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
                 }
                 else
                 {

@@ -562,7 +562,7 @@ namespace PLC_Sharp
                 arquivo.WriteLine("RUNG");
                 // A rung with no elements still gets a RUNG/END pair, with a PLACEHOLDER line
                 // inside. This keeps the rung count in the file equal to the model.
-                if (linha.NumeroElementos == 0)
+                if (linha.Serie.Count == 0)
                 {
                     arquivo.WriteLine("\tPLACEHOLDER");
                 }
@@ -752,7 +752,7 @@ namespace PLC_Sharp
                 arquivo.WriteLine("LINHA");
                 // An empty rung is saved as LINHA, VAZIA, FIM, so the rung still exists when the
                 // file is read back.
-                if (linha.NumeroElementos == 0)
+                if (linha.Serie.Count == 0)
                 {
                     arquivo.WriteLine("VAZIA");
                 }
