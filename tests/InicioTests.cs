@@ -29,4 +29,12 @@ public class InicioTests
                 .Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
         }
     }
+
+    [Fact]
+    public void SairFechaOPrograma()
+    {
+        Form1 f = Janela.Abre();
+        f.Clica("sairToolStripMenuItem_Click");
+        Assert.True(f.IsDisposed);
+    }
 }

@@ -489,7 +489,9 @@ namespace PLC_Sharp
             ConverteTexto(p);
             try
             {
-                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", Application.StartupPath.ToString() + "\\texto.ld");
+                // The path is quoted, so that spaces in it, or Mono's reading of the backslash,
+                // leave it whole.
+                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
             catch (Exception err)
             {

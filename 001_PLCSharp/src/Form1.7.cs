@@ -490,11 +490,12 @@ namespace PLC_Sharp
             ConverteTexto(p);
             try
             {
-                Process.Start("C:\\Program Files\\Notepad++\\notepad++.exe", Application.StartupPath.ToString() + "\\texto.ld");
+                // The path is quoted, as for the simulator.
+                Process.Start("C:\\Program Files\\Notepad++\\notepad++.exe", "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
             catch
             {
-                Process.Start("notepad", Application.StartupPath.ToString() + "\\texto.ld");
+                Process.Start("notepad", "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
         }
 
@@ -524,8 +525,8 @@ namespace PLC_Sharp
 
 
         /// <summary>
-        /// Regenerates texto.ld, compiles it, and starts the programmer. Both processes start
-        /// without waiting, so icprog can start before compilado.hex is rewritten.
+        /// Regenerates texto.ld, compiles it, and starts the programmer once the compiler has
+        /// ended, so icprog reads the compilado.hex just written.
         /// </summary>
         private void gravarToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
@@ -535,7 +536,7 @@ namespace PLC_Sharp
 
                 ConverteTexto(p);
 
-                Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "/c texto.ld compilado.hex");
+                Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "/c texto.ld compilado.hex").WaitForExit();
                 // icprog is given compilado.hex through -l. The other switches are passed as they
                 // stand.
                 Process.Start(Application.StartupPath.ToString() + "\\icprog.exe", "-lcompilado.hex -p -i -f3f10 -q");
