@@ -857,7 +857,6 @@ namespace PLC_Sharp {
                     dataGridView1.Rows.Add(E.Paralelo.Count - 1);
                     for (int i = 1; i < E.Paralelo.Count; i++) relacaoLinha.Add(indicelinha);
                     saida = caminhaParalelo((ConectorParalelo)E, linha, coluna, indicelinha);
-                    tamanho_do_serie = saida[0] > tamanho_do_serie ? saida[0] : tamanho_do_serie;
                     maior_paralelo = saida[1] > maior_paralelo ? saida[1] : maior_paralelo;
                     saida2[2] = saida[2] > saida2[2] ? saida[2] : saida2[2];
                     tamanho_serie_e_paralelo[maior_serie,0] = saida[0]; tamanho_serie_e_paralelo[maior_serie++,1] = saida[1];
