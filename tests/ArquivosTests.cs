@@ -39,13 +39,24 @@ public class ArquivosTests
             f.Seleciona(0, 7);
             f.Clica("emParaleloToolStripMenuItem4_Click");   // a coil in parallel
             f.Seleciona(0, 0);
-            f.Clica("toolStripButton5_Click");              // and an empty rung
+            f.Clica("toolStripButton5_Click");              // an empty rung
+            f.Clica("toolStripButton5_Click");              // and a TON, CTD, OSF, set coil and RES
+            f.Clica("btnTON_ButtonClick");
+            f.Seleciona(0, 1); f.Clica("btnCTD_ButtonClick");
+            f.Seleciona(0, 2); f.Clica("btnOSF_ButtonClick");
+            f.Clica("btnBobinaS_ButtonClick");
+            f.Clica("emParaleloToolStripMenuItem11_Click");
+            ((Temporizador)f.Ladder().circuito[0].Serie[0]).Tempo = 2.5;
+            ((Contador)f.Ladder().circuito[0].Serie[1]).Contagem = 7;
             string antes = f.Descreve();
             Assert.Contains("S(", antes);
+            Assert.StartsWith("ELEM_TON Tnovo 2.5 1000, MAX_ELEMEN Cnovo 7, ELEM_OSF OSF, P[ELEM_BOB_SET Ynovo N/A | ELEM_RES Tnovo]\n\n", antes);
             f.Chama("SalvarComo", f.Campo<Programa>("p"), arquivo);
             f.Clica("novoToolStripMenuItem_Click");
             f.Chama("Abrir", arquivo);
             Assert.Equal(antes, f.Descreve());
+            // The file opened is closed again, so it can be saved over.
+            f.Chama("SalvarComo", f.Campo<Programa>("p"), arquivo);
         }
     }
 

@@ -57,11 +57,12 @@ public class DialogosTests
             Assert.Equal("Ymotor", ((Bobina)serie[3]).Nome);
             Assert.Equal("S2", ((Bobina)serie[3]).Endereço);
 
-            // A set coil may drive S2 too, so S2 stays selectable there.
+            // A set coil may drive S2 too, so S2 stays selectable there; its name, not retyped,
+            // stays.
             bool s2Livre = false;
-            Propriedades(f, 1, 7, d => { s2Livre = d.Controls.Find("rbS2", true)[0].Enabled; d.Escreve("txtNome", "motor"); Marca(d, "rbS2"); d.Botao("btnGravar"); });
+            Propriedades(f, 1, 7, d => { s2Livre = d.Controls.Find("rbS2", true)[0].Enabled; Marca(d, "rbS2"); d.Botao("btnGravar"); });
             Assert.True(s2Livre);
-            Assert.Equal("Ymotor", ((Bobina)f.Ladder().circuito[1].Serie[0]).Nome);
+            Assert.Equal("Ynovo", ((Bobina)f.Ladder().circuito[1].Serie[0]).Nome);
             Assert.Equal("S2", ((Bobina)f.Ladder().circuito[1].Serie[0]).Endereço);
 
             Propriedades(f, 2, 7, d => { d.Escreve("txtNome", "Cpecas"); d.Botao("btnGravar"); });
@@ -85,6 +86,19 @@ public class DialogosTests
             });
             Assert.Equal("Cnovo", ((Contador)f.Ladder().circuito[0].Serie[2]).Nome);
             Assert.Contains("contador crescente", info);
+            // A count that is not a number is refused, and the counter keeps its name.
+            string aviso = null;
+            Propriedades(f, 0, 2, d =>
+            {
+                d.Escreve("txtNome", "pecas");
+                d.Escreve("txtContagem", "doze");
+                Func<string> visto = Janela.AoAbrirDialogo(m => m.Close());
+                d.Botao("btnGravar");
+                aviso = visto();
+                d.Botao("btnCancelar");
+            });
+            Assert.Contains("Contagem inválida", aviso);
+            Assert.Equal("Cnovo", ((Contador)f.Ladder().circuito[0].Serie[2]).Nome);
             Assert.Contains("Cnovo", info);
             Assert.Contains("contato OSR", Propriedades(f, 3, 0, d => d.Close()));
         }

@@ -97,12 +97,13 @@ public class EdicaoTests
             f.Seleciona(0, 1);
             f.Clica("emParaleloToolStripMenuItem1_Click");   // Shift+F beside the NF contact
             f.Seleciona(1, 2);
-            f.Clica("btnCTU_ButtonClick");                   // in series inside the branch
-            f.Seleciona(1, 3);
+            f.Clica("btnCTU_ButtonClick");                   // in series inside the branch, twice
+            f.Clica("btnCTU_ButtonClick");
+            f.Seleciona(1, 3);                               // and a CTD beside the first CTU
             string visto = f.ComDialogo("emParaleloToolStripMenuItem10_Click", d => d.Close());
             Assert.Null(visto);
             ConectorSerie ramo = (ConectorSerie)((ConectorParalelo)Serie(f, 0)[1]).Paralelo[1];
-            Assert.IsType<ConectorParalelo>(ramo.Serie.Last());
+            Assert.Equal("S(ELEM_CONT_NF Xnovo N/A P[ELEM_CTU Cnovo 0 | MAX_ELEMEN Cnovo 0] ELEM_CTU Cnovo 0)", Janela.Descreve(ramo));
             Assert.Equal(f.Grade().RowCount, f.Campo<List<int>>("relacaoLinha").Count);
         }
     }

@@ -23,8 +23,11 @@ public class InicioTests
             f.Clica("mnuGerarCircuito_Click");
             Assert.Equal(5, f.Ladder().circuito.Count);
             Assert.Equal(new[] { 3, 4, 4, 3, 2 }, f.Ladder().circuito.Select(l => l.Serie.Count));
-            // Each rung's branches take rows of their own; the END row comes last.
-            Assert.True(f.Grade().RowCount > 6);
+            // Each rung's branches take rows of their own; the END row comes last. Rung 3's last
+            // branch, after a series branch, gets its corner on row 12, and rung 4 starts on row 13.
+            Assert.Equal(18, f.Grade().RowCount);
+            Assert.NotNull(f.Grade()[1, 12].Value);
+            Assert.NotNull(f.Grade()[0, 13].Value);
             Assert.Equal(new[] { "Xnovo", "Ynovo" }, f.Campo<System.Windows.Forms.DataGridView>("grdEnderecos")
                 .Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
         }

@@ -91,13 +91,13 @@ static class Janela
         d.Controls.Find(nome, true)[0].Text = texto;
     }
 
-    /// <summary>The tree of an element: kind, name and address of each, branches in brackets.</summary>
+    /// <summary>The tree of an element: kind, name, address, time and count of each, branches in brackets.</summary>
     public static string Descreve(Elemento e)
     {
         if (e is ConectorParalelo) return "P[" + string.Join(" | ", e.Paralelo.Select(Descreve)) + "]";
         if (e is ConectorSerie) return "S(" + string.Join(" ", e.Serie.Select(Descreve)) + ")";
         string texto = ((constantes)e.Classe).ToString();
-        foreach (string campo in new[] { "Nome", "Endereço" })
+        foreach (string campo in new[] { "Nome", "Endereço", "Tempo", "BaseDeTempo", "Contagem" })
         {
             FieldInfo f = e.GetType().GetField(campo);
             if (f != null) texto += " " + f.GetValue(e);

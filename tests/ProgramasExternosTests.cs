@@ -80,8 +80,23 @@ public class ProgramasExternosTests
         using (Form1 f = Diagrama())
         {
             Assert.Contains("compilado com exito", f.ComDialogo("compilarToolStripMenuItem_Click", d => d.Close()));
-            string hex = Espera("compilado.hex", t => t.Contains(":00000001FF"));
-            Assert.Equal(File.ReadAllBytes("texto.ld"), DadosDoHex(hex));
+            // Success is told once the compiler has ended.
+            Assert.Equal(File.ReadAllBytes("texto.ld"), DadosDoHex(File.ReadAllText("compilado.hex")));
+        }
+    }
+
+    [Fact]
+    public void CompilarQueFalhaMostraOErro()
+    {
+        Directory.CreateDirectory("compilado.hex");     // the compiler cannot write its output
+        try
+        {
+            using (Form1 f = Diagrama())
+                Assert.Contains("Erro ao compilar. ldmicro-pt.exe terminou com o código 1", f.ComDialogo("compilarToolStripMenuItem_Click", d => d.Close()));
+        }
+        finally
+        {
+            Directory.Delete("compilado.hex");
         }
     }
 

@@ -30,10 +30,9 @@ namespace PLC_Sharp
                                                 int Id)
         {
 
-            // The limit check is <= 10, so eleven insertions succeed (counter 0 through 10).
-            // Entries added directly to Paralelo, as Form1 does, are not counted. Insert throws
-            // when posicao exceeds the current count.
-            if (this.NumeroElementos <= 10 )
+            // At most 10 insertions, the list's capacity. Entries added directly to Paralelo, as
+            // Form1 does, are not counted. Insert throws when posicao exceeds the current count.
+            if (this.NumeroElementos < 10 )
             {
                 el.id = Id;
                 NumeroElementos++;

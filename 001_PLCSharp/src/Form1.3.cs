@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows;
 using System.IO;
+using System.Globalization;
 
 
 namespace PLC_Sharp {
@@ -23,8 +24,8 @@ namespace PLC_Sharp {
         }
 
         /// <summary>
-        /// Lê do arquivo o elemento cujo registro começa pela linha le: CONTATO, BOBINA, PARALELO
-        /// ou SERIE. Outras linhas dão null.
+        /// Lê do arquivo o elemento cujo registro começa pela linha le: CONTATO, BOBINA,
+        /// TEMPORIZADOR, CONTADOR, ONESHOT, RES, PARALELO ou SERIE. Outras linhas dão null.
         /// </summary>
         private Elemento AbrirElemento(string le, ref StreamReader arq)
         {
@@ -47,6 +48,37 @@ namespace PLC_Sharp {
                 bob.Classe = Convert.ToInt16(arq.ReadLine());
                 bob.Endereço = arq.ReadLine();
                 return bob;
+            }
+            // Timers, counters and one-shots also take their class from the file.
+            else if (le == "TEMPORIZADOR")
+            {
+                Temporizador tem = new Temporizador(0);
+                tem.Nome = arq.ReadLine();
+                tem.Classe = Convert.ToInt16(arq.ReadLine());
+                tem.Tempo = Convert.ToDouble(arq.ReadLine(), CultureInfo.InvariantCulture);
+                tem.BaseDeTempo = Convert.ToInt32(arq.ReadLine());
+                return tem;
+            }
+            else if (le == "CONTADOR")
+            {
+                Contador con = new Contador(0);
+                con.Nome = arq.ReadLine();
+                con.Classe = Convert.ToInt16(arq.ReadLine());
+                con.Contagem = Convert.ToInt32(arq.ReadLine());
+                return con;
+            }
+            else if (le == "ONESHOT")
+            {
+                OneShot one = new OneShot(0);
+                one.Nome = arq.ReadLine();
+                one.Classe = Convert.ToInt16(arq.ReadLine());
+                return one;
+            }
+            else if (le == "RES")
+            {
+                BobinaReset res = new BobinaReset();
+                res.Nome = arq.ReadLine();
+                return res;
             }
             // A block is read up to and including its FIM, so the caller resumes after it.
             else if (le == "PARALELO")
@@ -73,26 +105,34 @@ namespace PLC_Sharp {
             string leitura;
             int indice = -1;
 
-            // Peek returns a negative value only at end of stream, so reading stops after the last
-            // line.
-            while (!(arq.Peek() < 0))
+            // The reader is closed however the reading ends, so the file is not left open.
+            try
             {
-                leitura = arq.ReadLine();
+                // Peek returns a negative value only at end of stream, so reading stops after the last
+                // line.
+                while (!(arq.Peek() < 0))
+                {
+                    leitura = arq.ReadLine();
 
-                //Determina início de linha
-                if (leitura == "LINHA")
-                {
-                    p.ladder.circuito.Add(new Linha());
-                    // indice stays -1 until the first LINHA line. Any element line before it makes
-                    // the list index throw, so the file must begin with LINHA.
-                    indice++;
+                    //Determina início de linha
+                    if (leitura == "LINHA")
+                    {
+                        p.ladder.circuito.Add(new Linha());
+                        // indice stays -1 until the first LINHA line. Any element line before it makes
+                        // the list index throw, so the file must begin with LINHA.
+                        indice++;
+                    }
+                    //Determina contato, bobina ou conexão em paralelo; PROGRAMA, VAZIA e FIM dão null
+                    else
+                    {
+                        Elemento el = AbrirElemento(leitura, ref arq);
+                        if (el != null) p.ladder.circuito[indice].Serie.Add(el);
+                    }
                 }
-                //Determina contato, bobina ou conexão em paralelo; PROGRAMA, VAZIA e FIM dão null
-                else
-                {
-                    Elemento el = AbrirElemento(leitura, ref arq);
-                    if (el != null) p.ladder.circuito[indice].Serie.Add(el);
-                }
+            }
+            finally
+            {
+                arq.Close();
             }
             ReconstroiInterface();
         }
@@ -106,51 +146,59 @@ namespace PLC_Sharp {
             System.IO.StreamReader arq = new System.IO.StreamReader(nome_do_arquivo, false);
             string leitura;
             int indice = -1;
-            while (!(arq.Peek() < 0))
+            // As in Abrir, the reader is closed however the reading ends.
+            try
             {
-                leitura = arq.ReadLine();
+                while (!(arq.Peek() < 0))
+                {
+                    leitura = arq.ReadLine();
 
-                //Determina início de linha
-                if (leitura == "RUNG")
-                {
-                    // indice stays -1 until the first RUNG line, so the text export must begin
-                    // with RUNG.
-                    p.ladder.circuito.Add(new Linha());
-                    indice++;
-                }
-                else if (leitura.StartsWith("\tCONTACTS"))
-                {
-                    // The contact line's last field selects class 0 when it is 0 and class 1
-                    // otherwise.
-                    if (leitura.EndsWith("0"))
-                        p.ladder.circuito[indice].Serie.Add(new Contato(0));
+                    //Determina início de linha
+                    if (leitura == "RUNG")
+                    {
+                        // indice stays -1 until the first RUNG line, so the text export must begin
+                        // with RUNG.
+                        p.ladder.circuito.Add(new Linha());
+                        indice++;
+                    }
+                    else if (leitura.StartsWith("\tCONTACTS"))
+                    {
+                        // The contact line's last field selects class 0 when it is 0 and class 1
+                        // otherwise.
+                        if (leitura.EndsWith("0"))
+                            p.ladder.circuito[indice].Serie.Add(new Contato(0));
+                        else
+                            p.ladder.circuito[indice].Serie.Add(new Contato(1));
+                        // Elements read from text get a fresh id from the diagram, because the export
+                        // carries none.
+                        p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
+                        // The name is the line's second field, as ConverteTexto writes it.
+                        ((Contato)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
+                    }
+                    else if (leitura.StartsWith("\tCOIL"))
+                    {
+                        // The last three fields choose the coil class, as ConverteTexto writes them.
+                        // "0 0 0" gives 0, "0 1 0" (set) gives 1, and anything else gives 2 (reset).
+                        if (leitura.EndsWith("0 0 0"))
+                            p.ladder.circuito[indice].Serie.Add(new Bobina(0));
+                        else if (leitura.EndsWith("0 1 0"))
+                            p.ladder.circuito[indice].Serie.Add(new Bobina(1));
+                        else 
+                            p.ladder.circuito[indice].Serie.Add(new Bobina(2));
+                        p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
+                        ((Bobina)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
+                    }
                     else
-                        p.ladder.circuito[indice].Serie.Add(new Contato(1));
-                    // Elements read from text get a fresh id from the diagram, because the export
-                    // carries none.
-                    p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
-                    // The name is the line's second field, as ConverteTexto writes it.
-                    ((Contato)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
+                    {
+                        // Any other line only shows a message, and reading continues with the next
+                        // line.
+                        System.Windows.Forms.MessageBox.Show(leitura + "\nAinda deve ser terminado");
+                    }
                 }
-                else if (leitura.StartsWith("\tCOIL"))
-                {
-                    // The last three fields choose the coil class, as ConverteTexto writes them.
-                    // "0 0 0" gives 0, "0 1 0" (set) gives 1, and anything else gives 2 (reset).
-                    if (leitura.EndsWith("0 0 0"))
-                        p.ladder.circuito[indice].Serie.Add(new Bobina(0));
-                    else if (leitura.EndsWith("0 1 0"))
-                        p.ladder.circuito[indice].Serie.Add(new Bobina(1));
-                    else 
-                        p.ladder.circuito[indice].Serie.Add(new Bobina(2));
-                    p.ladder.circuito[indice].Serie.Last().id = p.ladder.GetId();
-                    ((Bobina)p.ladder.circuito[indice].Serie.Last()).Nome = leitura.Split(' ')[1];
-                }
-                else
-                {
-                    // Any other line only shows a message, and reading continues with the next
-                    // line.
-                    System.Windows.Forms.MessageBox.Show(leitura + "\nAinda deve ser terminado");
-                }
+            }
+            finally
+            {
+                arq.Close();
             }
             ReconstroiInterface();
         }
@@ -495,11 +543,14 @@ namespace PLC_Sharp {
                         bmp = new Bitmap(imagens.Images["res.gif"]);
                         break;
                 }
-                Graphics g = Graphics.FromImage(bmp);
-                g.DrawString(nome, new Font("Arial", 8), Brushes.Black, 5f, 5);
-                g.DrawString(endereco, new Font("Arial", 8), Brushes.Black, 60.0f, 50f);
-                if (ckbExibirID.Checked) {
-                    g.DrawString("id = "+el.id, new Font("Arial", 8), Brushes.Black, 60.0f, 5f);
+                using (Graphics g = Graphics.FromImage(bmp))
+                using (Font fonte = new Font("Arial", 8))
+                {
+                    g.DrawString(nome, fonte, Brushes.Black, 5f, 5);
+                    g.DrawString(endereco, fonte, Brushes.Black, 60.0f, 50f);
+                    if (ckbExibirID.Checked) {
+                        g.DrawString("id = "+el.id, fonte, Brushes.Black, 60.0f, 5f);
+                    }
                 }
                 return bmp;
             }
@@ -744,21 +795,23 @@ namespace PLC_Sharp {
                         dataGridView1.Rows[linha2].Cells[coluna2-1].Value = imagens.Images["conector_paralelo_partebaixo.gif"];
                         dataGridView1.Rows[linha2].Cells[coluna2+maior_serie].Value = imagens.Images["conector_paralelo_partebaixo_final.gif"];
                     }
-                    else if(aux0 != 0)
+                    else
                     {
-                        dataGridView1.Rows[linha2].Cells[coluna2-1].Value = imagens.Images["conector_paralelo_partemeio.gif"];
-                        dataGridView1.Rows[linha2].Cells[coluna2+maior_serie].Value = imagens.Images["conector_paralelo_partemeio_final.gif"];
+                        if (aux0 != 0)
+                        {
+                            dataGridView1.Rows[linha2].Cells[coluna2-1].Value = imagens.Images["conector_paralelo_partemeio.gif"];
+                            dataGridView1.Rows[linha2].Cells[coluna2+maior_serie].Value = imagens.Images["conector_paralelo_partemeio_final.gif"];
+                        }
                         // A series branch taller than one row needs vertical line images on both
                         // sides for its extra rows, so the branches below it stay connected.
                         for (int j = 1; j < tamanho_serie_e_paralelo[aux0, 1]; j++) {
                             dataGridView1.Rows[linha2+j].Cells[coluna2 - 1].Value = imagens.Images["linha_vertical.gif"];
                             dataGridView1.Rows[linha2+j].Cells[coluna2+maior_serie].Value = imagens.Images["linha_vertical.gif"];
                         }
-                        // Skips past every row the series branch occupies. The increment below
-                        // then moves to the row of the next branch.
-                        linha2 += tamanho_serie_e_paralelo[aux0++, 1];
                     }
-                    linha2++;
+                    // Skips past every row the series branch occupies, to the row of the next
+                    // branch, whichever place the branch has.
+                    linha2 += tamanho_serie_e_paralelo[aux0++, 1];
                 }
             }
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using PLC_Sharp;
 
 namespace PLC_Sharp
@@ -44,7 +45,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, c);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, c);
                     ReconstroiInterface();
                 }
             }
@@ -82,10 +83,10 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    // Clicking a coil in a middle column selects the rung's last cell, which moves
-                    // the cursor to the coil column. The insertion below then reads that new
+                    // Clicking a coil in a middle column makes the row's last cell current, which
+                    // moves the cursor to the coil column. The insertion below then reads that new
                     // CurrentCell.
-                    dataGridView1.Rows[relacaoLinha[dataGridView1.CurrentCell.RowIndex]].Cells[dataGridView1.ColumnCount - 1].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
 
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex],
                         dataGridView1.CurrentCell.ColumnIndex, c);
@@ -186,12 +187,12 @@ namespace PLC_Sharp
                 // The editor path is fixed. Any exception from starting it, including a missing
                 // file, falls back to Notepad with the same file.
                 System.Diagnostics.Process.Start(@"C:\Program Files\Notepad++\notepad++.exe",
-                    Application.StartupPath.ToString() + "\\texto.ld");
+                    "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
             catch
             {
                 System.Diagnostics.Process.Start("notepad",
-                    Application.StartupPath.ToString() + "\\texto.ld");
+                    "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
         }
         #endregion
@@ -660,9 +661,8 @@ namespace PLC_Sharp
         {
             foreach (Elemento elem in ser.Serie)
             {
-                // Only normally open and normally closed contacts, plain coils and nested parallel
-                // or series blocks are saved here. Timers, counters, one-shots and set/reset coils
-                // write nothing and are missing from the saved file.
+                // Contacts, coils and nested parallel blocks are written here; timers, counters,
+                // one-shots and RES by SalvarComoElemento.
                 if (elem.Classe == Convert.ToInt16(constantes.ELEM_CONT_NA))
                 {
                     valor.WriteLine("CONTATO");
@@ -677,7 +677,7 @@ namespace PLC_Sharp
                     valor.WriteLine(((Contato)elem).Tipo);
                     valor.WriteLine(((Contato)elem).Endereço);
                 }
-                else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA))
+                else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_SET) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_RESET))
                 {
                     valor.WriteLine("BOBINA");
                     valor.WriteLine(((Bobina)elem).Nome);
@@ -695,6 +695,7 @@ namespace PLC_Sharp
                     SalvarComoParalelo((ConectorParalelo)elem, ref valor);
                     valor.WriteLine("FIM");
                 }
+                else SalvarComoElemento(elem, ref valor);
             }
         }
 
@@ -716,7 +717,7 @@ namespace PLC_Sharp
                     valor.WriteLine(((Contato)elem).Tipo);
                     valor.WriteLine(((Contato)elem).Endereço);
                 }
-                else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA))
+                else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_SET) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_RESET))
                 {
                     valor.WriteLine("BOBINA");
                     valor.WriteLine(((Bobina)elem).Nome);
@@ -729,6 +730,41 @@ namespace PLC_Sharp
                     SalvarComoSerie((ConectorSerie)elem, ref valor);
                     valor.WriteLine("FIM");
                 }
+                else SalvarComoElemento(elem, ref valor);
+            }
+        }
+
+        /// <summary>
+        /// Grava temporizador, contador, one-shot ou RES: a palavra-chave e depois um campo por
+        /// linha, na ordem em que AbrirElemento os lê. Outros elementos não escrevem nada.
+        /// </summary>
+        private void SalvarComoElemento(Elemento elem, ref StreamWriter valor)
+        {
+            if (elem is Temporizador)
+            {
+                valor.WriteLine("TEMPORIZADOR");
+                valor.WriteLine(((Temporizador)elem).Nome);
+                valor.WriteLine(elem.Classe);
+                valor.WriteLine(((Temporizador)elem).Tempo.ToString(CultureInfo.InvariantCulture));
+                valor.WriteLine(((Temporizador)elem).BaseDeTempo);
+            }
+            else if (elem is Contador)
+            {
+                valor.WriteLine("CONTADOR");
+                valor.WriteLine(((Contador)elem).Nome);
+                valor.WriteLine(elem.Classe);
+                valor.WriteLine(((Contador)elem).Contagem);
+            }
+            else if (elem is OneShot)
+            {
+                valor.WriteLine("ONESHOT");
+                valor.WriteLine(((OneShot)elem).Nome);
+                valor.WriteLine(elem.Classe);
+            }
+            else if (elem is BobinaReset)
+            {
+                valor.WriteLine("RES");
+                valor.WriteLine(((BobinaReset)elem).Nome);
             }
         }
 
@@ -774,7 +810,7 @@ namespace PLC_Sharp
                             arquivo.WriteLine(((Contato)elem).Tipo);
                             arquivo.WriteLine(((Contato)elem).Endereço);
                         }
-                        else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA))
+                        else if (elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_SET) || elem.Classe == Convert.ToInt16(constantes.ELEM_BOB_RESET))
                         {
                             arquivo.WriteLine("BOBINA");
                             arquivo.WriteLine(((Bobina)elem).Nome);
@@ -787,6 +823,7 @@ namespace PLC_Sharp
                             SalvarComoParalelo((ConectorParalelo)elem, ref arquivo);
                             arquivo.WriteLine("FIM");
                         }
+                        else SalvarComoElemento(elem, ref arquivo);
                     }
                 }
                 arquivo.WriteLine("FIM");

@@ -55,11 +55,10 @@ namespace PLC_Sharp
 
         private void editarNomeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-            
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
                 //testando busca para elemento
                 Elemento[] elemento;
                 // The first lookup uses the clicked cell. If it throws, the lookup is retried at
@@ -173,8 +172,8 @@ namespace PLC_Sharp
             ConverteTexto(p, null);
             try
             {
-                //envia ao simulador a localização do arquivo
-                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", Application.StartupPath.ToString() + "\\texto.ld");
+                //envia ao simulador a localização do arquivo, entre aspas como em mnuSimular_Click
+                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "\"" + Application.StartupPath.ToString() + "\\texto.ld\"");
             }
             catch (Exception err)
             {
@@ -188,11 +187,9 @@ namespace PLC_Sharp
             ConverteTexto(p);
             try
             {
-                // Here the arguments use relative file names, so texto.ld and compilado.hex are
-                // resolved against the process working directory, not the application folder.
-                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "/c texto.ld compilado.hex");
-                // Process.Start returns without waiting for the external program. This message
-                // therefore appears whether or not compilation has finished or succeeded.
+                // The compiler runs in the program's folder, where texto.ld is, and the message
+                // appears only once it has ended well.
+                Executa("ldmicro-pt.exe", "/c texto.ld compilado.hex");
                 MessageBox.Show("Arquivo compilado com exito, agora se vire e descubra um meio de enviar para o microcontrolador", "Compilado", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             catch (Exception err)
@@ -204,11 +201,10 @@ namespace PLC_Sharp
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
                 Elemento[] elemento;
                 // This uses the same fallback to the last column as the edit name menu entry.
                 try
@@ -249,18 +245,16 @@ namespace PLC_Sharp
             try
             {
                 // Coils belong to the last column. When another column is selected, the last cell
-                // of the row is selected first, so the following AdicionaElemento receives the
+                // of the row is made current first, so the following AdicionaElemento receives the
                 // last column index.
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
                     //detalhe na bobinas, se selecionar outra coluna, ela mostra uma image errada e isso é ajustado aqui dando update na celula
                     int newIndex = dataGridView1.ColumnCount - 1;
-                    int newLinha = relacaoLinha[dataGridView1.CurrentCell.RowIndex];
-                    // Rows is indexed here with the rung index from relacaoLinha, not with the
-                    // grid row. Whenever the two differ, this selects a cell on another grid row.
-                    dataGridView1.Rows[newLinha].Cells[newIndex].Selected = true;
-                    // CurrentCell is read again after the selection change, so the position passed
-                    // here reflects whatever cell the grid now reports as current.
+                    int newLinha = dataGridView1.CurrentCell.RowIndex;
+                    // The last cell of the clicked grid row becomes current, so the position passed
+                    // here is the rung's end.
+                    dataGridView1.CurrentCell = dataGridView1.Rows[newLinha].Cells[newIndex];
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, b);
                     ReconstroiInterface();
                 }
@@ -288,8 +282,8 @@ namespace PLC_Sharp
                 {
                     //detalhe na bobinas, se selecionar outra coluna, ela mostra uma image errada e isso é ajustado aqui dando update na celula
                     int newIndex = dataGridView1.ColumnCount - 1;
-                    int newLinha = relacaoLinha[dataGridView1.CurrentCell.RowIndex];
-                    dataGridView1.Rows[newLinha].Cells[newIndex].Selected = true;
+                    int newLinha = dataGridView1.CurrentCell.RowIndex;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[newLinha].Cells[newIndex];
                     p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, b);
                     ReconstroiInterface();
                 }
@@ -360,10 +354,8 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    // Timers and counters pass the grid row directly instead of mapping it through
-                    // relacaoLinha. This only lines up with the rung index while every rung takes
-                    // a single grid row.
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, t);
+                    // Timers and counters map the grid row to its rung through relacaoLinha.
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, t);
                     ReconstroiInterface();
                 }
 
@@ -383,7 +375,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, t);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, t);
                     ReconstroiInterface();
                 }
 
@@ -402,7 +394,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, t);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, t);
                     ReconstroiInterface();
                 }
 
@@ -511,10 +503,10 @@ namespace PLC_Sharp
             try
             {
                 // Counters follow the same rule as timers: they are placed left of the coil column
-                // only, using the raw grid row.
+                // only, in the rung that relacaoLinha gives for the grid row.
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, c);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, c);
                     ReconstroiInterface();
                 }
 
@@ -534,7 +526,7 @@ namespace PLC_Sharp
             {
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, c);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, c);
                     ReconstroiInterface();
                 }
 
@@ -554,13 +546,13 @@ namespace PLC_Sharp
                 if (dataGridView1.CurrentCell.ColumnIndex != (dataGridView1.ColumnCount - 1))
                 {
                     //detalhe na bobinas, se selecionar outra coluna, ela mostra uma image errada e isso é ajustado aqui dando update na celula
-                    dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1].Selected = true;
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, b);
+                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[dataGridView1.ColumnCount - 1];
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, b);
                     ReconstroiInterface();
                 }
                 else
                 {
-                    p.ladder.AdicionaElemento(dataGridView1.CurrentCell.RowIndex, dataGridView1.CurrentCell.ColumnIndex, b);
+                    p.ladder.AdicionaElemento(relacaoLinha[dataGridView1.CurrentCell.RowIndex], dataGridView1.CurrentCell.ColumnIndex, b);
                     ReconstroiInterface();
                 }
                
@@ -582,14 +574,11 @@ namespace PLC_Sharp
 
         private void btnContatoNA_ButtonClick(object sender, EventArgs e)
         {
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-            // The lookup runs before the try block, so an exception thrown by BuscaElemento is not
-            // caught by this handler's message box.
-            Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
-            
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
                 
                 // Both halves being null means the clicked row has no element yet. The contact is
                 // then appended to the end of that rung's Serie.
@@ -673,13 +662,11 @@ namespace PLC_Sharp
 
         private void btnContatoNF_ButtonClick(object sender, EventArgs e)
         {
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-            // The lookup runs outside the try block, just as in the normally open handler.
-            Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
-            
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
 
                 if (elemento[1] == null && elemento[0] == null) //ele não tem linha
                 {
@@ -747,12 +734,11 @@ namespace PLC_Sharp
         private void emParaleloToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //contato tipo Normal aberto
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
-           
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
                 //adiciona em paralelo apenas se ele esta em paralelo proximo, se ele estiver em serie, cria novo conector, repete dentro e substitui.
                 //se ele é uma linha, a mesma coisa acima
 
@@ -772,10 +758,10 @@ namespace PLC_Sharp
                         conector.Paralelo.Add(elemento[0]);
                         conector.Paralelo.Add(new Contato(0));
                         conector.Paralelo.Last().id = p.ladder.GetId();
+                        // The wrapper goes back in the element's place in the series.
+                        int indice = elemento[1].Serie.IndexOf(elemento[0]);
                         ((ConectorSerie)elemento[1]).Serie.Remove(elemento[0]);
-                        // The connector goes to the end of the series connector, not to the slot
-                        // the removed element had.
-                        elemento[1].Serie.Add(conector);
+                        elemento[1].Serie.Insert(indice, conector);
                         ReconstroiInterface();
                     }
                     else
@@ -803,11 +789,11 @@ namespace PLC_Sharp
             //copia de emParaleloToolStripMenuItem_Click mudando apenas o tipo de Contato em 4 linhas
 
             //contato tipo Normal Fechado
-            int linha = dataGridView1.CurrentCell.RowIndex;
-            int coluna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
             try
             {
+                int linha = dataGridView1.CurrentCell.RowIndex;
+                int coluna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] elemento = BuscaElemento(linha, coluna, p.ladder);
                 // This mirrors the normally open handler; only the contact type passed to Contato
                 // differs.
                 if (elemento[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
@@ -826,8 +812,9 @@ namespace PLC_Sharp
                         conector.Paralelo.Add(elemento[0]);
                         conector.Paralelo.Add(new Contato(1));
                         conector.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = elemento[1].Serie.IndexOf(elemento[0]);
                         ((ConectorSerie)elemento[1]).Serie.Remove(elemento[0]);
-                        elemento[1].Serie.Add(conector);
+                        elemento[1].Serie.Insert(indice, conector);
                         ReconstroiInterface();
                     }
                     else

@@ -8,20 +8,20 @@ namespace PLC_Sharp
     {
         /// <summary>
         /// Inserts a one-shot contact (variant 0) at the selected grid cell. Handlers below repeat
-        /// this pattern and differ only in the element built. BuscaElemento runs before the try
-        /// block, so anything it throws is not turned into the warning box.
+        /// this pattern and differ only in the element built. The cell and the lookup are read
+        /// inside the try block, so a missing current cell also ends in the warning box.
         /// </summary>
         private void btnOSR_ButtonClick(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            // el[0] is the element under the cell and el[1] is the container holding it. Both null
-            // means the cell is empty.
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                // el[0] is the element under the cell and el[1] is the container holding it. Both null
+                // means the cell is empty.
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 OneShot n;
                 // On an empty cell the contact is appended to the end of the rung's series. If the
                 // cell is in the last column, nothing happens and no message is shown.
@@ -109,13 +109,13 @@ namespace PLC_Sharp
         /// </summary>
         private void btnOSF_ButtonClick(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 OneShot n;
                 if ((el[1] == null) && (el[0] == null))
                 {
@@ -267,13 +267,13 @@ namespace PLC_Sharp
         /// </summary>
         private void btnTON_ButtonClick(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 Temporizador t;
                 if ((el[1] == null) && (el[0] == null))
                 {
@@ -342,13 +342,13 @@ namespace PLC_Sharp
         /// </summary>
         private void btnTOF_ButtonClick(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 Temporizador t;
                 if ((el[1] == null) && (el[0] == null))
                 {
@@ -412,13 +412,13 @@ namespace PLC_Sharp
         /// </summary>
         private void btnRTO_ButtonClick(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 Temporizador t;
                 if ((el[1] == null) && (el[0] == null))
                 {
@@ -483,13 +483,13 @@ namespace PLC_Sharp
         /// </summary>
         private void emParaleloToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 // If the element is already in a parallel connector, the new contact becomes one
                 // more branch of it.
                 if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
@@ -503,15 +503,16 @@ namespace PLC_Sharp
                     if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_SER))
                     {
                         // Inside a series connector, the element is replaced by a new parallel
-                        // connector holding it and the new contact. That connector is appended at
-                        // the end of the series, not at the element's old position.
+                        // connector holding it and the new contact. That connector takes the
+                        // element's place in the series.
                         ConectorParalelo cp = new ConectorParalelo();
                         cp.id = p.ladder.GetId();
                         cp.Paralelo.Add(el[0]);
                         cp.Paralelo.Add(new OneShot(0));
                         cp.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = el[1].Serie.IndexOf(el[0]);
                         ((ConectorSerie)el[1]).Serie.Remove(el[0]);
-                        el[1].Serie.Add(cp);
+                        el[1].Serie.Insert(indice, cp);
                         ReconstroiInterface();
                     }
                     else
@@ -542,13 +543,13 @@ namespace PLC_Sharp
         /// </summary>
         private void emParaleloToolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
                     el[1].Paralelo.Add(new OneShot(1));
@@ -564,8 +565,9 @@ namespace PLC_Sharp
                         cp.Paralelo.Add(el[0]);
                         cp.Paralelo.Add(new OneShot(1));
                         cp.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = el[1].Serie.IndexOf(el[0]);
                         ((ConectorSerie)el[1]).Serie.Remove(el[0]);
-                        el[1].Serie.Add(cp);
+                        el[1].Serie.Insert(indice, cp);
                         ReconstroiInterface();
                     }
                     else
@@ -681,13 +683,13 @@ namespace PLC_Sharp
         /// </summary>
         private void emParaleloToolStripMenuItem6_Click(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
                     el[1].Paralelo.Add(new Temporizador(0));
@@ -703,8 +705,9 @@ namespace PLC_Sharp
                         cp.Paralelo.Add(el[0]);
                         cp.Paralelo.Add(new Temporizador(0));
                         cp.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = el[1].Serie.IndexOf(el[0]);
                         ((ConectorSerie)el[1]).Serie.Remove(el[0]);
-                        el[1].Serie.Add(cp);
+                        el[1].Serie.Insert(indice, cp);
                         ReconstroiInterface();
                     }
                     else
@@ -736,13 +739,13 @@ namespace PLC_Sharp
         /// </summary>
         private void emParaleloToolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
                     el[1].Paralelo.Add(new Temporizador(1));
@@ -758,8 +761,9 @@ namespace PLC_Sharp
                         cp.Paralelo.Add(el[0]);
                         cp.Paralelo.Add(new Temporizador(1));
                         cp.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = el[1].Serie.IndexOf(el[0]);
                         ((ConectorSerie)el[1]).Serie.Remove(el[0]);
-                        el[1].Serie.Add(cp);
+                        el[1].Serie.Insert(indice, cp);
                         ReconstroiInterface();
                     }
                     else
@@ -788,13 +792,13 @@ namespace PLC_Sharp
         /// </summary>
         private void emParaleloToolStripMenuItem8_Click(object sender, EventArgs e)
         {
-            int iLinha, iColuna;
-            iLinha = dataGridView1.CurrentCell.RowIndex;
-            iColuna = dataGridView1.CurrentCell.ColumnIndex;
-            Elemento[] el;
-            el = BuscaElemento(iLinha, iColuna, p.ladder);
             try
             {
+                int iLinha, iColuna;
+                iLinha = dataGridView1.CurrentCell.RowIndex;
+                iColuna = dataGridView1.CurrentCell.ColumnIndex;
+                Elemento[] el;
+                el = BuscaElemento(iLinha, iColuna, p.ladder);
                 if (el[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
                     el[1].Paralelo.Add(new Temporizador(2));
@@ -810,8 +814,9 @@ namespace PLC_Sharp
                         cp.Paralelo.Add(el[0]);
                         cp.Paralelo.Add(new Temporizador(2));
                         cp.Paralelo.Last().id = p.ladder.GetId();
+                        int indice = el[1].Serie.IndexOf(el[0]);
                         ((ConectorSerie)el[1]).Serie.Remove(el[0]);
-                        el[1].Serie.Add(cp);
+                        el[1].Serie.Insert(indice, cp);
                         ReconstroiInterface();
                     }
                     else

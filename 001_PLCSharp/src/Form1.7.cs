@@ -13,18 +13,16 @@ namespace PLC_Sharp
 
         private void emParaleloToolStripMenuItem9_Click(object sender, EventArgs e)
         {
-
-
-            // colCurr holds the grid row and rowCurr the column. BuscaElemento takes them in that
-            // order.
-            int colCurr = dataGridView1.CurrentCell.RowIndex;
-            int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
-
-            Elemento[] ElemAux = new Elemento[2];
-
-            ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
             try
             {
+                // colCurr holds the grid row and rowCurr the column. BuscaElemento takes them in that
+                // order.
+                int colCurr = dataGridView1.CurrentCell.RowIndex;
+                int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
+
+                Elemento[] ElemAux = new Elemento[2];
+
+                ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
                 // The parent is already a parallel connector, so the new branch is simply appended
                 // to it and no wrapper is needed.
                 if (ElemAux[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
@@ -44,10 +42,10 @@ namespace PLC_Sharp
                     conecAux.Paralelo.Add(ElemAux[0]);
                     conecAux.Paralelo.Add(new Contador(0));
                     conecAux.Paralelo.Last().id = p.ladder.GetId();
+                    // The wrapper goes back in the element's place in the series.
+                    int indice = ElemAux[1].Serie.IndexOf(ElemAux[0]);
                     ((ConectorSerie)ElemAux[1]).Serie.Remove(ElemAux[0]);
-                    // The wrapper is appended at the end of the series, not at the removed
-                    // element's old position.
-                    ElemAux[1].Serie.Add(conecAux);
+                    ElemAux[1].Serie.Insert(indice, conecAux);
 
                     ReconstroiInterface();
                 }
@@ -79,16 +77,14 @@ namespace PLC_Sharp
 
         private void emParaleloToolStripMenuItem10_Click(object sender, EventArgs e)
         {
-
-
-            int colCurr = dataGridView1.CurrentCell.RowIndex;
-            int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
-
-            Elemento[] ElemAux = new Elemento[2];
-
-            ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
             try
             {
+                int colCurr = dataGridView1.CurrentCell.RowIndex;
+                int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
+
+                Elemento[] ElemAux = new Elemento[2];
+
+                ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
                 if (ElemAux[1].Classe == Convert.ToInt16(constantes.ELEM_CONE_PAR))
                 {
                     ElemAux[1].Paralelo.Add(new Contador(1));
@@ -103,8 +99,9 @@ namespace PLC_Sharp
                     conecAux.Paralelo.Add(ElemAux[0]);
                     conecAux.Paralelo.Add(new Contador(1));
                     conecAux.Paralelo.Last().id = p.ladder.GetId();
+                    int indice = ElemAux[1].Serie.IndexOf(ElemAux[0]);
                     ((ConectorSerie)ElemAux[1]).Serie.Remove(ElemAux[0]);
-                    ElemAux[1].Serie.Add(conecAux);
+                    ElemAux[1].Serie.Insert(indice, conecAux);
 
                     ReconstroiInterface();
                 }
@@ -168,14 +165,14 @@ namespace PLC_Sharp
 
         private void btnCTU_ButtonClick(object sender, EventArgs e)
         {
-            int colCurr = dataGridView1.CurrentCell.RowIndex;
-            int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
-
-            Elemento[] ElemAux = new Elemento[2];
-
-            ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
             try
             {
+                int colCurr = dataGridView1.CurrentCell.RowIndex;
+                int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
+
+                Elemento[] ElemAux = new Elemento[2];
+
+                ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
                 // Both entries null means an empty cell, so the counter is appended to the end of
                 // the row's series.
                 if ((ElemAux[1] == null) && (ElemAux[0] == null))
@@ -250,14 +247,14 @@ namespace PLC_Sharp
 
         private void btnCTD_ButtonClick(object sender, EventArgs e)
         {
-            int colCurr = dataGridView1.CurrentCell.RowIndex;
-            int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
-
-            Elemento[] ElemAux = new Elemento[2];
-
-            ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
             try
             {
+                int colCurr = dataGridView1.CurrentCell.RowIndex;
+                int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
+
+                Elemento[] ElemAux = new Elemento[2];
+
+                ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
                 if ((ElemAux[1] == null) && (ElemAux[0] == null))
                 {
                     Contador aux = new Contador(1);
@@ -349,14 +346,14 @@ namespace PLC_Sharp
 
         private void buscarElementoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int colCurr = dataGridView1.CurrentCell.RowIndex;
-            int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
-
-            Elemento[] ElemAux = new Elemento[2];
-
-            ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
             try
             {
+                int colCurr = dataGridView1.CurrentCell.RowIndex;
+                int rowCurr = dataGridView1.CurrentCell.ColumnIndex;
+
+                Elemento[] ElemAux = new Elemento[2];
+
+                ElemAux = BuscaElemento(colCurr, rowCurr, p.ladder);
                 // Throws when the cell is empty or has no parent. The catch then shows "NULO!".
                 MessageBox.Show(ElemAux[0].ToString() + " id = " + ElemAux[0].id + " pai = " + ElemAux[1].ToString() + "id_pai = " + ElemAux[1].id);
             }
@@ -500,8 +497,22 @@ namespace PLC_Sharp
         }
 
         /// <summary>
-        /// Process.Start returns without waiting for the compiler to exit, so the message appears
-        /// while compilation may still be running.
+        /// Runs a program that sits beside this one, in this program's folder, where texto.ld and
+        /// compilado.hex are, and waits for it to end. An exit code other than 0 throws, so the
+        /// caller shows its error message instead of success.
+        /// </summary>
+        private void Executa(string programa, string argumentos)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(Application.StartupPath.ToString() + "\\" + programa, argumentos);
+            info.WorkingDirectory = Application.StartupPath;
+            Process processo = Process.Start(info);
+            processo.WaitForExit();
+            if (processo.ExitCode != 0)
+                throw new Exception(programa + " terminou com o código " + processo.ExitCode + ".");
+        }
+
+        /// <summary>
+        /// The message appears once the compiler has ended, and only if it ended well.
         /// </summary>
         private void compilarToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -509,9 +520,7 @@ namespace PLC_Sharp
             ConverteTexto(p);
             try
             {
-                // The file names are relative, so they resolve against the started process's
-                // working directory.
-                Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "/c texto.ld compilado.hex");
+                Executa("ldmicro-pt.exe", "/c texto.ld compilado.hex");
                 MessageBox.Show("Arquivo compilado com exito, agora utilize o botão gravar para  enviar para o microcontrolador","Compilado", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
@@ -526,7 +535,8 @@ namespace PLC_Sharp
 
         /// <summary>
         /// Regenerates texto.ld, compiles it, and starts the programmer once the compiler has
-        /// ended, so icprog reads the compilado.hex just written.
+        /// ended well, so icprog reads the compilado.hex just written. Success is shown once the
+        /// programmer has ended well too.
         /// </summary>
         private void gravarToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
@@ -536,10 +546,10 @@ namespace PLC_Sharp
 
                 ConverteTexto(p);
 
-                Process.Start(Application.StartupPath.ToString() + "\\ldmicro-pt.exe", "/c texto.ld compilado.hex").WaitForExit();
+                Executa("ldmicro-pt.exe", "/c texto.ld compilado.hex");
                 // icprog is given compilado.hex through -l. The other switches are passed as they
                 // stand.
-                Process.Start(Application.StartupPath.ToString() + "\\icprog.exe", "-lcompilado.hex -p -i -f3f10 -q");
+                Executa("icprog.exe", "-lcompilado.hex -p -i -f3f10 -q");
 
                 MessageBox.Show("Gravado com sucesso.", "Compilado", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -555,10 +565,16 @@ namespace PLC_Sharp
             DialogResult result = dlgSalvar.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                // The message is shown before SalvarComo runs, so it appears even if saving later
-                // fails.
-                MessageBox.Show("Arquivo salvo no endereço: " + dlgSalvar.FileName, "Endereço do arquivod");
-                SalvarComo(p, dlgSalvar.FileName);
+                // The message is shown once SalvarComo has written the file.
+                try
+                {
+                    SalvarComo(p, dlgSalvar.FileName);
+                    MessageBox.Show("Arquivo salvo no endereço: " + dlgSalvar.FileName, "Endereço do arquivod");
+                }
+                catch (Exception erro)
+                {
+                    MessageBox.Show("Erro ao salvar. " + erro.Message);
+                }
             }
         }
 

@@ -23,10 +23,9 @@ namespace PLC_Sharp
             InitializeComponent();
             elem = el;
             CLP = Clp;
-            // Only normally open coils load their name into the boxes. Other coils keep the
-            // designer defaults, "Y" and an empty name. Nome must not be empty, or Substring
-            // throws. For example, "Ymotor" splits into "Y" and "motor".
-            if (el.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA))
+            // Plain, set and reset coils load their name into the boxes. Nome must not be empty,
+            // or Substring throws. For example, "Ymotor" splits into "Y" and "motor".
+            if (el.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA) || el.Classe == Convert.ToInt16(constantes.ELEM_BOB_SET) || el.Classe == Convert.ToInt16(constantes.ELEM_BOB_RESET))
             {
                 txtNome.Text = ((Bobina)elem).Nome.Substring(1, ((Bobina)elem).Nome.Length -1);
                 txtPrimeiraLetra.Text = ((Bobina)elem).Nome.Substring(0, 1);
@@ -221,6 +220,7 @@ namespace PLC_Sharp
         {
             Form Info = new Informações(elem);
             Info.ShowDialog();
+            Info.Dispose();
         }
 
         protected override void Dispose(bool disposing)

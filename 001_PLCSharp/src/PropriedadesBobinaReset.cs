@@ -34,6 +34,7 @@ namespace PLC_Sharp
         {
             Form Info = new Informações(elem);
             Info.ShowDialog();
+            Info.Dispose();
         }
 
         protected override void Dispose(bool disposing)

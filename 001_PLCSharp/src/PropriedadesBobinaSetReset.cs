@@ -11,9 +11,6 @@ namespace PLC_Sharp
     {
         public PropriedadesBobinaSetReset(Elemento el, Hardware Clp) : base(el, Clp)
         {
-            // The base loads only a normally open coil's name; the first letter follows the
-            // output it has already checked.
-            Controls.Find("txtNome", true)[0].Text = ((Bobina)el).Nome.Substring(1);
             Text = "PropriedadesBobinaSetReset";
         }
 

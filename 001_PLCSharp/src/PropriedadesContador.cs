@@ -34,13 +34,19 @@ namespace PLC_Sharp
         }
 
         /// <summary>
-        /// The name is assigned first. If the count is empty or not a number, or lies outside
-        /// -32768..32767, Convert.ToInt16 throws, leaving the new name applied and the dialog open.
+        /// The count is read first. If it is empty or not a number, or lies outside
+        /// -32768..32767, a message says so and the dialog stays open with the counter unchanged.
         /// </summary>
         private void btnGravar_Click(object sender, EventArgs e)
         {
+            short contagem;
+            if (!short.TryParse(txtContagem.Text, out contagem))
+            {
+                MessageBox.Show("Contagem inválida: " + txtContagem.Text);
+                return;
+            }
             ((Contador)elem).Nome = txtPrimeiraLetra.Text + txtNome.Text;
-            ((Contador)elem).Contagem = Convert.ToInt16(txtContagem.Text);
+            ((Contador)elem).Contagem = contagem;
             Close();
         }
 
@@ -48,6 +54,7 @@ namespace PLC_Sharp
         {
             Form Info = new Informações(elem);
             Info.ShowDialog();
+            Info.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -15,8 +15,8 @@ namespace PLC_Sharp
         {
             elem = el;
             InitializeComponent();
-            // Only NA and NF contacts fill the fields. Any other class keeps the designer
-            // defaults: prefix "X" and E1 checked.
+            // NA and NF contacts fill the fields, and a coil its name, which btnGravar writes
+            // back. Any other class keeps the designer defaults: prefix "X" and E1 checked.
             if (el.Classe == Convert.ToInt16(constantes.ELEM_CONT_NA) | el.Classe == Convert.ToInt16(constantes.ELEM_CONT_NF))
             {
                 // Nome is read as one prefix letter plus the rest, e.g. "Xnovo" gives "X" and
@@ -29,6 +29,8 @@ namespace PLC_Sharp
                 // stored prefix stays.
                 SelecionaPino(elem);
             }
+            else if (el.Classe == Convert.ToInt16(constantes.ELEM_BOB_NA))
+                txtNome.Text = ((Bobina)elem).Nome.Substring(1);
         }
         /// <summary>
         /// Maps the checked radio button to an address string, first match wins. If none is
@@ -335,6 +337,7 @@ namespace PLC_Sharp
             // The info dialog is modal and receives the same static elem.
             Form infos = new Informações(elem);
             infos.ShowDialog();
+            infos.Dispose();
             return;
         }
     }

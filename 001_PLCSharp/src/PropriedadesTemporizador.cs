@@ -29,10 +29,19 @@ namespace PLC_Sharp
             Close();
         }
 
+        /// <summary>
+        /// As in PropriedadesContador, a time that is not a number leaves the timer unchanged.
+        /// </summary>
         private void btnGravar_Click(object sender, EventArgs e)
         {
+            double tempo;
+            if (!double.TryParse(txtTempo.Text, out tempo))
+            {
+                MessageBox.Show("Tempo inválido: " + txtTempo.Text);
+                return;
+            }
             ((Temporizador)elem).Nome = txtPrimeiraLetra.Text + txtNome.Text;
-            ((Temporizador)elem).Tempo = Convert.ToDouble(txtTempo.Text);
+            ((Temporizador)elem).Tempo = tempo;
             ((Temporizador)elem).BaseDeTempo = cmbBaseDeTempo.SelectedIndex == 1 ? 1000000 : 1000;
             Close();
         }
@@ -41,6 +50,7 @@ namespace PLC_Sharp
         {
             Form Info = new Informações(elem);
             Info.ShowDialog();
+            Info.Dispose();
         }
 
         protected override void Dispose(bool disposing)
